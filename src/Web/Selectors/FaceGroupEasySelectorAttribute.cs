@@ -1,0 +1,30 @@
+/*
+ * Renders a property as a searchable client-group dropdown: typed text goes as the filter to the
+ * group list endpoint, whose items supply id and name.
+ */
+using EasyAbp.Abp.TagHelperPlus.EasySelector;
+
+namespace Zalvotia.Ics.Face.Web.Selectors;
+
+public class FaceGroupEasySelectorAttribute : EasySelectorAttribute
+{
+    /// <summary>
+    /// maxResultCount, 10 by default, caps the items one search returns.
+    /// </summary>
+    public FaceGroupEasySelectorAttribute(
+        string? moduleName = null,
+        int maxResultCount = 10,
+        bool runScriptOnWindowLoad = false
+    )
+        : base(
+            "/api/ics/face/clients/group",
+            "/api/ics/face/clients/group/{id}",
+            "id", // Response property name of entity's id
+            "name", // Response property name of entity's display text
+            "id", // Request parameter name of entity's id
+            "items", // Response property name of items
+            filterParamName: "filter",
+            maxResultCount: maxResultCount,
+            runScriptOnWindowLoad: runScriptOnWindowLoad
+        ) { }
+}
