@@ -19,9 +19,10 @@ app.UseStaticFiles(new StaticFileOptions
     FileProvider = new PhysicalFileProvider(Path.GetFullPath("node_modules/@microsoft/signalr/dist"))
 });
 
-var files = new[] { typeof(FaceEventScriptContributor), typeof(FaceHelperScriptContributor) }
+var page = string.Concat(new[] { typeof(FaceEventScriptContributor), typeof(FaceHelperScriptContributor) }
     .SelectMany(contributor => new BundleConfigurationContext().AddContributor(contributor).Files)
-    .Distinct();
-app.MapGet("/", () => Results.Content(string.Concat(files.Select(file => $"<script src=\"{file}\"></script>\n")), "text/html"));
+    .Distinct()
+    .Select(file => $"<script src=\"{file}\"></script>\n"));
+app.MapGet("/", () => Results.Content(page, "text/html"));
 
 app.Run();
