@@ -1,5 +1,6 @@
 using System.Reflection;
 using Volo.Abp.AspNetCore.Mvc.UI.Bundling;
+using Volo.Abp.AspNetCore.Mvc.UI.Theme.Shared;
 using Volo.Abp.AutoMapper;
 using Volo.Abp.Localization;
 using Volo.Abp.Modularity;
@@ -8,6 +9,7 @@ using Volo.Abp.AspNetCore.Mvc.Localization;
 using Microsoft.Extensions.DependencyInjection;
 using Zalvotia.Ics.OrganizationUnit.Web;
 using Zalvotia.Abp.AspNetCore.Mvc.UI.Packages;
+using Zalvotia.Ics.Face.Localization;
 using Zalvotia.Ics.Face.SignalR;
 using Microsoft.AspNetCore.Mvc.RazorPages;
 
@@ -15,8 +17,8 @@ namespace Zalvotia.Ics.Face.Web;
 
 [DependsOn(
     typeof(FaceHttpApiModule),
-    typeof(Volo.Abp.AspNetCore.Mvc.UI.Theme.Shared.AbpAspNetCoreMvcUiThemeSharedModule),
-    typeof(Volo.Abp.AutoMapper.AbpAutoMapperModule)
+    typeof(AbpAspNetCoreMvcUiThemeSharedModule),
+    typeof(AbpAutoMapperModule)
 )]
 [DependsOn(
    typeof(OrganizationUnitWebSharedModule)
@@ -35,7 +37,7 @@ public class FaceWebSharedModule : AbpModule
         {
             // Data-annotation messages in this assembly are localized with FaceResource, so it
             // must be set in PreConfigure before MVC options are built.
-            options.AddAssemblyResource(typeof(Zalvotia.Ics.Face.Localization.FaceResource), typeof(FaceWebSharedModule).Assembly);
+            options.AddAssemblyResource(typeof(FaceResource), typeof(FaceWebSharedModule).Assembly);
         });
 
 
